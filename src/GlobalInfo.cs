@@ -36,9 +36,9 @@ namespace Editor
             
             res += string.Format("\r\n;Дата: {0}", INIProtecter.Protect(DateTime.Now.ToString()));
 
-            // Prefixes each continuation line with ';' so a multi-line comment stays commented
-            // when read back by Map.Parse.
-            string comment = m_comment.Replace("\r\n", "\r\n;");
+            // Protect turns the line breaks into <BR>, so a multi-line comment stays on one
+            // commented line.
+            string comment = m_comment;
             if (!string.IsNullOrEmpty(comment))
             {
                 res += string.Format("\r\n;Комментарии:\r\n;{0}", INIProtecter.Protect(comment));

@@ -98,9 +98,9 @@ namespace Editor
                 {
                     if (markertype == 1)
                     {
-                        // Raw lines are appended as-is with CRLF, so handler text keeps its own
+                        // Raw lines are joined as-is with CRLF, so handler text keeps its own
                         // line breaks and indentation.
-                        keys[curkey] += ln + "\r\n";
+                        keys[curkey] += (keys[curkey].ToString().Length > 0 ? "\r\n" : "") + ln;
                     }                    
                     else
                     {
