@@ -33,6 +33,7 @@ namespace Editor
         {
             DoubleBuffered = true;
             ResizeRedraw = true;
+            // The room under the pointer is named whether or not the host window is active.
             m_tooltip.ShowAlways = true;
         }
 
