@@ -62,10 +62,14 @@ namespace Editor.Tests
             return m_menu.Items.Cast<ToolStripItem>().First(i => i.Text == text);
         }
 
+        ToolStrip Strip()
+        {
+            return (ToolStrip)m_editor.Controls.Find("toolStrip1", true)[0];
+        }
+
         void Tool(string text)
         {
-            ToolStrip strip = (ToolStrip)m_editor.Controls.Find("toolStrip1", true)[0];
-            strip.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+            Strip().Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
         }
 
         TextBox Field(string name)
@@ -80,7 +84,7 @@ namespace Editor.Tests
             Tool("+");
             Tool(">");
             Tool("v");
-            Assert.Equal("Z=1", m_editor.Controls.Find("toolStrip1", true).Cast<ToolStrip>().First().Items[0].Text);
+            Assert.Equal("Z=1", Strip().Items[0].Text);
             // Cell (1, 1) now spans 60 to 180 pixels on both axes; unscaled or unmoved, it
             // would not hold (170, 100).
             Mouse("OnMouseDown", MouseButtons.Left, 170, 100);
