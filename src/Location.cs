@@ -245,6 +245,7 @@ namespace Editor
 
                 Brush br2 = new SolidBrush(col);
                 gr.FillRectangle(br2, x, y, w, h);
+                br2.Dispose();
             }
         }
 
@@ -326,6 +327,7 @@ namespace Editor
             // The line runs from the box centre to the target cell centre, assuming the target is
             // drawn at the same size as this one.
             gr.DrawLine(pen, x + 0.5f * w, y + 0.5f * h, mx + 0.5f * m_locw, my + 0.5f * m_loch);
+            pen.Dispose();
         }
 
         /// <summary>

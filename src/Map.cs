@@ -67,6 +67,8 @@ namespace Editor
             // throws.
             string curkey = "?";
             int markertype = 0;
+            // The reader, and with it the file, is closed even when a line fails to parse.
+            using (r)
             while (!r.EndOfStream)
             {
                 string ln = r.ReadLine();
@@ -107,7 +109,7 @@ namespace Editor
                         ln = ln.Trim();
                         // Comment lines are collected anywhere in keyed sections and interpreted
                         // later as the global author and comment block.
-                        if (ln[0] == ';')
+                        if (ln.StartsWith(";"))
                         {
                             commentstrs.Add(ln.Substring(1));
                             continue;
@@ -130,9 +132,9 @@ namespace Editor
                             }
                             val += vals[i].Trim();
                         }
-                        // An empty value throws here; quoted values lose their first and last
-                        // characters.
-                        if (val[0] == '"')
+                        // Quoted values lose their first and last characters; an empty value is kept
+                        // as it is.
+                        if (val.StartsWith("\""))
                         {
                             val = val.Substring(1, val.Length - 2);
                         }

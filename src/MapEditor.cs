@@ -305,8 +305,8 @@ namespace Editor {
                     "U",
                     "D",
                 };
-            // The deleted location may still be EditLocation.ActiveLocation and m_curloc; those
-            // references are not cleared here.
+            // A deleted selection is dropped, with its panel, so no exit can be linked from it.
+            if (EditLocation.ActiveLocation == m_curloc) { EditLocation.ActiveLocation = null; ShowPanel("none"); }
             foreach (CommonLocation loc in m_map.Locations) {
                 foreach (string s in directions) {
                     if (loc.Directions[s] == m_curloc) {

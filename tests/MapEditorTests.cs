@@ -160,6 +160,13 @@ namespace Editor.Tests
             MenuItem(2, 0, "Удалить локацию").PerformClick();
             Assert.DoesNotContain(m_b, m_editor.Map.Locations);
             Assert.Null(m_a.Directions["E"]);
+
+            // A deleted selection leaves nothing to link from.
+            Click(0, 0);
+            MenuItem(0, 0, "Удалить локацию").PerformClick();
+            Tool("Z+");
+            MenuItem(1, 1, "Создать двойной переход между локациями").PerformClick();
+            Assert.Null(m_c.Directions["D"]);
         }
 
         [Fact]

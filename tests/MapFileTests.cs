@@ -46,5 +46,20 @@ namespace Editor.Tests
             File.Delete(file);
             Assert.Empty(Map.Parse(file).Locations);
         }
+
+        [Fact]
+        public void HandWrittenLinesLoad()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "[%1%]\r\n  Name = \"A\"\r\n \t \r\n  Picture =\r\n");
+            CommonLocation a = (CommonLocation)Map.Parse(file).Locations[0];
+            Assert.Equal(new[] { "A", "" }, new[] { a.Name, a.Picture });
+
+            // A duplicate key fails the load but leaves the file free to be written.
+            File.AppendAllText(file, "  Name = \"B\"\r\n");
+            Assert.ThrowsAny<System.Exception>(() => Map.Parse(file));
+            File.WriteAllText(file, "");
+            File.Delete(file);
+        }
     }
 }
