@@ -151,7 +151,6 @@ namespace Editor
                     }
                 }
             }
-            r.Close();
 
             Map res = new Map();
 
