@@ -227,10 +227,10 @@ namespace Editor
                 
                 if (b)
                 {
-                    CommonLocation bButtonloc = EditLocation.ActiveLocation as CommonLocation;
+                    CommonLocation active = EditLocation.ActiveLocation as CommonLocation;
                     // A room whose Aspect contains "BlindLoc:1" marks the rooms it sees in light
                     // gray, while itself stays yellow.
-                    if (bButtonloc.Aspect.Contains("BlindLoc:1") && bButtonloc != this)
+                    if (active.Aspect.Contains("BlindLoc:1") && active != this)
                     {
                         col = Color.LightGray;
                     }

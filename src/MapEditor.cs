@@ -82,18 +82,18 @@ namespace Editor {
                 if (src == null || loc == null ) { cancel = true; return; }
                 //разбираем строку видимости
                 string[] ss = src.VisLocations.Split(',');
-                bool innerSwitch = false;
+                bool listed = false;
                 List<string> names=new List<string>();
                 foreach (string s in ss) {
                     if (!string.IsNullOrEmpty(s)) {
                         names.Add(s);
-                        if ((loc as CommonLocation).ID == s) {innerSwitch = true; }
+                        if ((loc as CommonLocation).ID == s) {listed = true; }
                     }
                 }
                 // Toggle: a right-click on a location already in the list removes it, otherwise it
                 // is appended. List.Remove drops only the first match, so a duplicated ID leaves
                 // one copy behind.
-                if (innerSwitch) {
+                if (listed) {
                     names.Remove((loc as CommonLocation).ID);
                 } else {
                     names.Add((loc as CommonLocation).ID);
@@ -364,7 +364,7 @@ namespace Editor {
         private void MapEditor_Load(object sender, EventArgs e) {
             m_map = new Map();
             mapBrowser1.Map = m_map;
-            m_dict.Add("Location", new LocationPanel());
+            m_panels.Add("Location", new LocationPanel());
             labelZ.Text = "Z=" + m_z.ToString();
         }
 
@@ -374,7 +374,7 @@ namespace Editor {
         /// matches no key and hides all of them.
         /// </summary>
         private void ShowPanel(string name) {
-            foreach (KeyValuePair<string, Control> kvp in m_dict) {
+            foreach (KeyValuePair<string, Control> kvp in m_panels) {
                 if (kvp.Value.Parent == null) {
                     kvp.Value.Dock = DockStyle.Fill;
                     kvp.Value.Visible = false;
@@ -436,7 +436,7 @@ namespace Editor {
 
         float m_zoom = 1.0f;
         int m_z;
-        readonly Dictionary<string, Control> m_dict = new Dictionary<string, Control>();
+        readonly Dictionary<string, Control> m_panels = new Dictionary<string, Control>();
         public Panel CommandPanel { get { return panel1; } }
 
         private void toolStripButtonZPlus_Click(object sender, EventArgs e) {
