@@ -38,10 +38,9 @@ namespace Editor
 
             // Protect turns the line breaks into <BR>, so a multi-line comment stays on one
             // commented line.
-            string comment = m_comment;
-            if (!string.IsNullOrEmpty(comment))
+            if (!string.IsNullOrEmpty(m_comment))
             {
-                res += string.Format("\r\n;Комментарии:\r\n;{0}", INIProtecter.Protect(comment));
+                res += string.Format("\r\n;Комментарии:\r\n;{0}", INIProtecter.Protect(m_comment));
             }
 
             return res;

@@ -397,10 +397,8 @@ namespace Editor
             {
                 // The saved visibility list always includes the room's own ID, added once if it is
                 // missing, and empty entries are dropped.
-                string visloc = m_visloc;
-                
                 {
-                    string[] ids = visloc.Split(new char[] { ',' });
+                    string[] ids = m_visloc.Split(new char[] { ',' });
                     List<string> list = new List<string>();
                     bool b = false;
                     foreach (string mid in ids)

@@ -176,7 +176,6 @@ namespace Editor {
                     item = new ToolStripMenuItem("Удалить все переходы между локациями");
                     item.Click += new EventHandler(item_DeletePath);
                     item.Tag = "DOUBLE";
-                    item.Enabled = true;
                     item.Enabled = (EditLocation.ActiveLocation != null);
                     menu.Items.Add(item);
                 } else {
@@ -488,7 +487,7 @@ namespace Editor {
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e) {
-            System.Windows.Forms.ToolStripButton button = sender as System.Windows.Forms.ToolStripButton;
+            ToolStripButton button = sender as ToolStripButton;
             // The setting is static, so it is shared by every MapEditor instance.
             MapEditor.ShowLinks = button.Checked;
             mapBrowser1.Refresh();
